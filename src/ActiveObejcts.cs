@@ -1,0 +1,123 @@
+using UnityEngine;
+
+/// <summary>
+/// Lists every child item in a random order and marks each one active for play. Each child needs an
+/// AudioSource and a TouchObject.
+/// </summary>
+public class ActiveObejcts : MonoBehaviour {
+
+	public string[] TotalObjects;
+	public string[] ActiveObjects;
+	public static string[] ObjectOnList;
+	public static string[] ObjectOnListGlobal;
+    public static bool ReloadList;
+	int chidla;
+	// Use this for initialization
+	void Start () {
+		chidla = gameObject.transform.childCount;
+        
+		TotalObjects = new string[chidla];
+		for(int i = 0; i < chidla; i++)
+		{
+            transform.GetChild(i).gameObject.GetComponent<AudioSource>().playOnAwake = false;
+			TotalObjects[i] = transform.GetChild(i).gameObject.name;
+		}
+		
+		ActiveObjects = new string[chidla];
+		ObjectOnListGlobal = new string[chidla];
+		for(int i = 0; i < chidla; i++)
+		{
+			// The int Random.Range excludes its maximum, so the index stays in range. On a repeat
+			// name, i-- retries the slot, so child names must be unique or this never ends.
+			string ABC = TotalObjects[(int)Random.Range(0,TotalObjects.Length)];
+			if(!AvailStatus(ABC))
+			{
+				ActiveObjects[i] = ABC;
+				ObjectOnListGlobal[i] = ABC;
+				ActiveObjectToPlay(ABC);
+			}
+			else
+			{
+				i--;
+			}
+		}
+
+
+        // Every child gets listed, so the item-left count equals the child count.
+        ItemLeft.counter = ObjectOnListGlobal.Length;
+        ItemLeft.CheckUpdated = true;
+        ItemLeft.CheckUpdated1 = true;
+
+		AppCount.LoadObjectToList = true;
+	}
+	
+	void ActiveObjectToPlay(string objectname)
+	{
+		int ObCount = gameObject.transform.childCount;
+		for(int i = 0;i< ObCount;i++)
+		{
+			if(gameObject.transform.GetChild(i).gameObject.name == objectname)
+			{
+				gameObject.transform.GetChild(i).gameObject.GetComponent<TouchObject>().ActiveInGame = 1;
+			}
+		}
+	}
+	/// <summary>
+	/// A plain linear search. Unfilled null entries never match a name.
+	/// </summary>
+	bool AvailStatus(string passstring)
+	{
+		bool ResultGot = false;
+		for(int i=0;i<ActiveObjects.Length;i++)
+		{
+			if(ActiveObjects[i] == passstring)
+			{
+				ResultGot = true;
+			}
+		}
+		
+		return ResultGot;
+	}
+	// Update is called once per frame
+	void Update ()
+	{
+        if (ReloadList)
+        {
+            chidla = gameObject.transform.childCount;
+            // Reloads only once there are more than 6 children. Until then ReloadList stays set
+            // and is checked again every frame.
+            if (chidla > 6)
+            {
+                TotalObjects = new string[chidla];
+                for (int i = 0; i < chidla; i++)
+                {
+                    TotalObjects[i] = transform.GetChild(i).gameObject.name;
+                }
+
+                // A fresh array is needed because AvailStatus reads ActiveObjects. Reusing the old
+                // one would reject every name and loop forever.
+                ActiveObjects = new string[chidla];
+                ObjectOnListGlobal = new string[chidla];
+                for (int i = 0; i < chidla; i++)
+                {
+                    string ABC = TotalObjects[Random.Range(0, chidla)];
+                    if (!AvailStatus(ABC))
+                    {
+                        ActiveObjects[i] = ABC;
+                        ObjectOnListGlobal[i] = ABC;
+                        ActiveObjectToPlay(ABC);
+                    }
+                    else
+                    {
+                        i--;
+                    }
+                }
+
+                // Resetting CounterCheck lets ActiveobjectListCont fill the labels again.
+                ActiveobjectListCont.CounterCheck = 0;
+                AppCount.LoadObjectToList = true;
+                ReloadList = false;
+            }
+        }
+	}
+}

@@ -1,0 +1,228 @@
+using UnityEngine;
+
+public class LevelCont : MonoBehaviour {
+	public int LevelNumber;
+	public string LevelName;
+	public string Clue;
+	public Camera UiCam;
+	
+	 bool secAnimation;
+	 bool secAnimationRevers;
+	 bool UpdateName;
+	//GameObjects
+	public GameObject CGTL;
+	string LevelNumberLoaded;
+	GameObject A1,A2,A3,A4,A5;
+	string B1,B2,B3,B4,B5;
+	void Start () {
+		audio.clip=SoundCont.ClickSoundGlobal;
+		audio.volume=SoundCont.MusicVolume;
+				
+	}
+	
+	void Update () {
+		
+		 	if(Utility.isClicked_2D(collider2D))
+					{
+						
+						//First Condition
+															
+						CGTL.SetActive(true);
+						for( int i=CGTL.transform.childCount,k=0;k<i;k++)
+						{
+							if(CGTL.transform.GetChild(k).gameObject.name=="Level")
+								{
+									LevelNumberLoaded=CGTL.transform.GetChild(k).gameObject.GetComponent<UILabel>().text;
+								}
+						}
+					
+						ShowArrowOnClick();
+						//play animation first
+						CGTL.animation.Play("LevelSelectionTopButtonsDrop");
+						secAnimation=true;//second condition
+					
+						print ("is Level Unlocked  <> "+PlayerPrefs.GetInt("Level_"+this.gameObject.name+"_Unclocked").ToString());
+						audio.Play();
+						AppCount.Level=int.Parse(this.gameObject.name);
+			
+						ToolTipVisual.LevelNumber=LevelNumber;
+						ToolTipVisual.LevelName=LevelName;
+						CGTL.SetActive(true);
+						
+						for( int i=CGTL.transform.childCount,k=0;k<i;k++)
+						{
+							if(CGTL.transform.GetChild(k).gameObject.name=="Levelname")
+								{
+									A1=CGTL.transform.GetChild(k).gameObject;
+									B1=LevelName.Replace("_", " ");
+								}
+							if(CGTL.transform.GetChild(k).gameObject.name=="Level")
+								{
+									A2=CGTL.transform.GetChild(k).gameObject;
+									B2=this.gameObject.name;
+								}
+							if(CGTL.transform.GetChild(k).gameObject.name=="BestTime")
+								{
+									A3=CGTL.transform.GetChild(k).gameObject;
+									B3=TimeFormateConverterFromInt(PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_BestTime"));
+								}
+							if(CGTL.transform.GetChild(k).gameObject.name=="BestScore")
+								{
+									A4=CGTL.transform.GetChild(k).gameObject;
+									B4=PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_BestScore").ToString();
+								}
+							if(CGTL.transform.GetChild(k).gameObject.name=="MapCollected")
+								{
+									A5=CGTL.transform.GetChild(k).gameObject;
+									B5=Clue;
+								}
+								
+							if(CGTL.transform.GetChild(k).gameObject.name=="MapFounded")
+								{
+									string GetTxt=string.Empty;
+						print("Printing Level Number of the object <> "+PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_MapCollected").ToString());
+									if(PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_MapFound")==1)
+									{
+										GetTxt="Found";
+									}
+									else
+									{
+										GetTxt="Not Found";
+									}
+									CGTL.transform.GetChild(k).gameObject.GetComponent<UILabel>().text=GetTxt;
+								}
+						}
+						AppCount.showBestTime=true;
+						AppCount.showBestScore=true;
+						AppCount.showMapCollected=true;
+						AppCount.showSceenName=true;
+						
+					}
+					
+					if(secAnimation)
+					{
+						if(!CGTL.animation.IsPlaying("LevelSelectionTopButtonsDrop"))
+						{
+							
+								if(LevelNumberLoaded==string.Empty)
+								{
+											//plaY drop first
+										UpdateName=true;
+										CGTL.animation.Play("LevelSelectionLableAnim");
+								}
+								else{
+									
+									//Condition second
+									if(LevelNumberLoaded==this.gameObject.name)
+									{
+										//if collider is same just for decoration not to play again
+									}
+									else
+									{
+												CGTL.animation.Play("LevelSelectionLableReversAnim");
+												secAnimationRevers=true;
+									}
+								}
+							secAnimation=false;
+							
+						}
+						
+					}
+					
+		if(UpdateName)
+		{
+			
+			A1.GetComponent<UILabel>().text=B1;
+			
+			A2.GetComponent<UILabel>().text=B2;
+			A3.GetComponent<UILabel>().text=B3;
+			A4.GetComponent<UILabel>().text=B4;
+			A5.GetComponent<UILabel>().text=B5;			
+				
+			UpdateName=false;
+		}
+		if(secAnimationRevers)
+		{
+			if(CGTL.animation.IsPlaying("LevelSelectionLableReversAnim")==false)
+			{
+											UpdateName=true;
+			//				Play Lable first not top above
+											CGTL.animation.Play("LevelSelectionLableAnim");
+											secAnimationRevers=false;
+			}
+			}
+			
+	}
+	
+		public void ShowArrowOnClick()
+		{
+			GameObject Parent=this.gameObject.transform.parent.gameObject;
+				//Actrive Or Deactivie By Parent Level	
+			for(int i=Parent.transform.childCount,k=0;k<i;k++)
+			{
+				print(k.ToString()+" <> "+Parent.transform.GetChild(k).gameObject.name+" <> "+(int.Parse(this.gameObject.name)-1).ToString());
+				if(Parent.transform.GetChild(k).gameObject.name!=(PlayerPrefs.GetInt("Lastplayedlevel")+1).ToString())
+				{
+					print("fuck you fucking logic <>"+this.gameObject.name);
+					for(int j=0;j<Parent.transform.GetChild(k).gameObject.transform.childCount;j++)
+					{
+						if(Parent.transform.GetChild(k).gameObject.transform.GetChild(j).gameObject.name=="Arrow")
+						{
+							Parent.transform.GetChild(k).gameObject.transform.GetChild(j).gameObject.SetActive(false);
+						}
+					}
+				}
+			}
+			//Arrow Indicator
+			if((PlayerPrefs.GetInt("Lastplayedlevel")+1).ToString()!=this.gameObject.name)
+			{
+				for(int i=gameObject.transform.childCount,k=0;k<i;k++)
+				{
+					if(gameObject.transform.GetChild(k).gameObject.name=="Arrow")
+					{
+						gameObject.transform.GetChild(k).gameObject.SetActive(true);
+					}
+				
+				}
+			}
+	}
+	
+	
+		//Time from seconds
+		public static string TimeFormateConverterFromInt(int TimeInSec)
+		{
+				string TimeConvertInFormate=string.Empty;
+				float totalSecounds = TimeInSec;
+
+				// estimate the time left in minutes:seconds
+				int minutesLeft = (int) totalSecounds / 60; // get the number of minutes
+				int secondsLeft = (int) totalSecounds % 60; // seconds remaining in the specified minute
+				
+				string TimeString = string.Format("{0:00}:{1:00}", minutesLeft, secondsLeft);
+				char[] splitChar={':'};
+				string[] data=TimeString.Split(splitChar,System.StringSplitOptions.RemoveEmptyEntries);
+				TimeConvertInFormate=data[0]+" "+PlayerPrefs.GetString("LANG33")+" "+data[1]+" "+PlayerPrefs.GetString("LANG34")+" ";
+				return TimeConvertInFormate;
+
+		}
+		
+		public static string TimeFormateConverterFromString(string TimeCurrnetFormate)
+		{
+			
+				string TimeConvertInFormate=string.Empty;
+				char[] splitChar={':'};
+				string[] data=TimeCurrnetFormate.Split(splitChar,System.StringSplitOptions.RemoveEmptyEntries);
+				TimeConvertInFormate=data[0]+" "+PlayerPrefs.GetString("LANG33")+" "+data[1]+" "+PlayerPrefs.GetString("LANG34")+" ";
+				return TimeConvertInFormate;
+		}
+		
+		public   static int TimeConvertedIntoSecFromString(string TimeCurrnetFormate)
+		{
+			int TimeInSec=0;
+				char[] splitChar={':'};
+				string[] data=TimeCurrnetFormate.Split(splitChar,System.StringSplitOptions.RemoveEmptyEntries);
+				TimeInSec=(int.Parse(data[0])*60)+int.Parse(data[1]);
+				
+				return TimeInSec;
+		}
+}

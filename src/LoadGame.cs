@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+using System.Collections;
+
+public class LoadGame : MonoBehaviour {
+	public GameObject PlayType;
+	public GameObject LevelName;
+	public Camera UiCam;
+	public int Dif;
+	public int HinttoSet;
+
+	void Start () {
+		audio.volume=SoundCont.MusicVolume;
+		audio.clip=SoundCont.ClickSoundGlobal;
+	}
+	
+	void Update () {
+		if(Utility.On_Click3D_GUICAMERA(collider,UiCam))
+			{
+			audio.Play();
+			DoubleTapZoomIn.TapState=false;
+			PlayerPrefs.SetInt("XCounter",0);
+			PlayerPrefs.SetInt("HinttoSet",HinttoSet);
+			
+			AppCount.hintAvail=PlayerPrefs.GetInt("HinttoSet");
+			
+			//Taking Type of the game
+			string CaneLevelNumber=PlayType.GetComponent<UILabel>().text;
+			//converting string to int
+			int SceneLoadName=int.Parse(CaneLevelNumber);
+			
+			//Set a timer for selected Leve
+			AppCount.TotalObjectToFindTime=60*(Dif);
+			
+			AppCount.LevelSelectedLoaded=SceneLoadName;
+			AppCount.LevelName=LevelName.GetComponent<UILabel>().text;
+			
+			Application.LoadLevel(Application.loadedLevel+1);
+			
+			}
+		
+	
+	
+	}
+	
+	
+	public int Dificulty(int TotalObjects,int dificulty,int div)
+	{
+		int TotalObjectTobeFound=0;
+		TotalObjectTobeFound=TotalObjects*dificulty/div;
+			return TotalObjectTobeFound;
+	}
+	IEnumerator playgame(int a)
+	{
+		
+		yield return new WaitForSeconds(audio.clip.length);
+		Application.LoadLevel(a);
+	}
+}

@@ -1,0 +1,92 @@
+using UnityEngine;
+using System;
+
+public class UserStats : MonoBehaviour {
+	public static bool changedhappend ;
+	public static bool changedhappend1;
+	public int ObjectType;
+	private float detecttime;
+	private float time = 0;
+	private int minutes;
+	private int fraction;
+	private int seconds;
+	// Use this for initialization
+	void Start () {
+		time = AppCount.TotalObjectToFindTime;
+
+		if(ObjectType == 3) {
+			gameObject.GetComponent<UILabel>().text = AppCount.LevelName;
+		}
+
+		if(ObjectType == 2) {
+			minutes = (int)time / 60;
+			seconds = (int)time % 60;
+		  gameObject.GetComponent<UILabel>().text = String.Format ("{0:00}:{1:00}", minutes, seconds);
+		}
+
+		if(ObjectType == 4) {
+			gameObject.GetComponent<UILabel>().text = AppCount.hintAvail.ToString();
+		}
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(ObjectType ==1) {
+			if(changedhappend) {
+				gameObject.GetComponent<UILabel>().text = AppCount.TotalScore.ToString();
+			} 
+			changedhappend = false;
+		}
+
+		if(!AppCount.PauseGame) {
+			if(ObjectType == 2) {
+					if(InitallizeGame.updatetime) {
+						time = time - 3 ;
+						GameObject tempobj = GameObject.Find("TimeMinus").gameObject;
+						tempobj.GetComponent<DetectTime>().detect_time += 5;
+						tempobj.GetComponent<DetectTime>().change = true;
+						InitallizeGame.updatetime = false;
+					}else {
+						time -= Time.deltaTime;
+					}
+					 minutes = (int)time / 60;
+					 seconds = (int)time % 60;
+					if(time > 0.0f) {
+ 		  				string timeText1 = String.Format ("{0:00}:{1:00}", minutes, seconds);
+ 		  				AppCount.LevelTimeRuning = timeText1;
+ 		  				gameObject.GetComponent<UILabel>().text =AppCount.LevelTimeRuning.ToString();
+ 		  			}else {
+ 		  				AppCount.PauseGame = true;
+ 		  				AppCount.GameOver = true;
+ 		  				InitallizeGame.BlockColliders(false);
+ 		  			}
+ 			}
+
+
+
+
+
+			if(ObjectType == 4) {
+				if(changedhappend1) {
+					gameObject.GetComponent<UILabel>().text = AppCount.hintAvail.ToString();
+					changedhappend1 = false;
+				}
+					
+			}
+			
+		}
+	}
+
+	public string FloatToTime( int min, int sec)
+  {
+     return String.Format("{0:00}:{1:00}",min,sec);
+  }
+
+    public static void SetOffColliders(bool action) {
+		GameObject[] AllObjects = GameObject.FindGameObjectsWithTag("StopCollision2D");
+		for(int counter=0; counter <AllObjects.Length; counter++) {
+			AllObjects[counter].gameObject.collider.enabled = action ;
+		}
+	}
+}
