@@ -21,8 +21,8 @@ public class ButtonController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Chartboost is preferred and AdMob is used otherwise. Only a Chartboost display clears
-        // the flag.
+        // Chartboost is preferred and AdMob is used otherwise. Either path clears the flag, so
+        // each click gets one attempt.
         if (AppCount.ShowAddBig)
         {
             if (Chartboost.hasInterstitial(CBLocation.MainMenu))
@@ -34,6 +34,7 @@ public class ButtonController : MonoBehaviour
             {
                 GameObject.Find("AddMob").GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
                 GoogleMobileAdsDemoScript.showaddinter = true;
+                AppCount.ShowAddBig = false;
             }
         }
         if (Utility.On_Click3D_GUICAMERA(collider, UiCam))
@@ -91,7 +92,6 @@ public class ButtonController : MonoBehaviour
         }
         else if (TypeObject == 5)
         {
-            ResetLevelGeneric();
             Destroy(GameObject.Find("SoundBox"));
             Destroy(GameObject.Find("SFX_All"));
             if (AppCount.GamePass)
@@ -102,6 +102,7 @@ public class ButtonController : MonoBehaviour
                 PlayerPrefs.SetInt("Level_" + (AppCount.Level + 1) + "_Unclocked", 1);
                 PlayerPrefs.SetInt("Level_" + (AppCount.Level) + "_Unclocked", 2);
             }
+            ResetLevelGeneric();
             Application.LoadLevel(1);
         }
         else if (TypeObject == 6)
