@@ -59,6 +59,14 @@ static class Scene
 		return label;
 	}
 
+	// A dialogue line that types itself out.
+	public static UILabel Line(string name, GameObject parent, string text, bool active = true)
+	{
+		UILabel label = Label(name, parent, text, active);
+		label.gameObject.AddComponent<TypewriterEffect>();
+		return label;
+	}
+
 	public static Camera Camera(string tag, float size = 5f)
 	{
 		Camera cam = Add<Camera>(tag, tag: tag);
