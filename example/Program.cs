@@ -104,6 +104,7 @@ static class Program
 			Console.WriteLine("Found " + name + " | list: " + ListText(list) + " | score " + score.text + " | items found " + itemsFound.text);
 		}
 		for (int i = 0; i < 120 && !result.activeSelf; i++) EngineHost.Frame();
+		Console.WriteLine(AppCount.GamePass ? "Level won" : "Level lost");
 		for (int i = 0; i < result.transform.childCount; i++)
 			Console.WriteLine(result.transform.GetChild(i).name + ": " + result.transform.GetChild(i).GetComponent<UILabel>().text);
 	}
