@@ -28,8 +28,7 @@ class Gameplay
 			Scene.Make("Spot", item, item.transform.position.x, item.transform.position.y);
 		}
 		EngineHost.RegisterPrefab("Prefeb/Scene/Old_House", level);
-		Scene.Add<TextMesh>("ScoreHL");
-		EngineHost.RegisterPrefab("Prefeb/ScoreHL", GameObject.Find("ScoreHL"));
+		EngineHost.RegisterPrefab("Prefeb/ScoreHL", Scene.Add<TextMesh>("ScoreHL").gameObject);
 		EngineHost.RegisterPrefab("Prefeb/itemfind", Scene.Make("itemfind"));
 		EngineHost.Levels[4] = () => g.Build(extra);
 		AppCount.LevelName = "Old House";
