@@ -84,9 +84,8 @@ public class ActiveObejcts : MonoBehaviour {
         if (ReloadList)
         {
             chidla = gameObject.transform.childCount;
-            // Reloads only once there are more than 6 children. Until then ReloadList stays set
-            // and is checked again every frame.
-            if (chidla > 6)
+            // Reloads while any item is left; the list then holds exactly the items left.
+            if (chidla > 0)
             {
                 TotalObjects = new string[chidla];
                 for (int i = 0; i < chidla; i++)

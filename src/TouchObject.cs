@@ -95,6 +95,7 @@ public class TouchObject : MonoBehaviour {
 				}else {
 					//Music Play
 					audio.clip = SoundCont.NegativeClickGlobal;
+					audio.Play();
 					XCounterBar.DemoteBar = true;
 					PlayerPrefs.SetInt("XCounter",0);
 					XCounter.update = true;

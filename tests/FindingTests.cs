@@ -117,6 +117,15 @@ public class FindingTests
 			Assert.Equal(listed.Contains(item.name) ? 1 : 0, item.GetComponent<TouchObject>().ActiveInScroller);
 		}
 		Assert.Equal(6, ActiveobjectListCont.CounterCheck);
+
+		// With six or fewer left the list is filled again from the items left, and they can all be found.
+		g.FindListed();
+		Scene.Tap(GameObject.Find("Switch"), g.Ui);
+		Scene.Frames();
+		for (int i = 0; i < 6; i++) g.FindListed();
+		Scene.Frames(70);
+		Assert.Equal(0, items.childCount);
+		Assert.True(AppCount.GamePass);
 	}
 
 	[Fact]
