@@ -49,9 +49,9 @@ public class ButtonController : MonoBehaviour
     IEnumerator ButtonActivity()
     {
 
-        // Waits one click-clip length before playing the click and acting.
-        yield return new WaitForSeconds(audio.clip.length);
+        // Plays the click and waits its length before acting.
         audio.Play();
+        yield return new WaitForSeconds(audio.clip.length);
         if (TypeObject == 1)
         {
 

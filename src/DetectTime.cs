@@ -27,7 +27,9 @@ public class DetectTime : MonoBehaviour
         }
         if (change1)
         {
+            StopAllCoroutines();
             StartCoroutine(rest());
+            change1 = false;
         }
     }
     IEnumerator rest()

@@ -6,8 +6,8 @@ public class GamePlayButtonCOnt : MonoBehaviour
     public Camera UCAM;
     public GameObject Box;
     public Sprite[] RequireSprite;
-    float LastMasterVolume;
-    float LastMusicVolume;
+    static float LastMasterVolume;
+    static float LastMusicVolume;
     public GameObject MCAM;
     // Use this for initialization
     void Start()

@@ -43,7 +43,7 @@ public class GameTapController : MonoBehaviour
                     if (Input.GetTouch(0).phase != TouchPhase.Moved)
                     {
                         RaycastHit2D mouseWorldPos = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero);
-                        ResetCall += AutoTimeReset * 60;
+                        ResetCall = AutoTimeReset * 60;
 
                         if (mouseWorldPos.collider != null)
                         {

@@ -74,10 +74,10 @@ public class HintGo : MonoBehaviour
                         }
                         randno = Random.Range(0, ActiveListGOArray.Length);
                         hintfindstart = true;
+                        AppCount.hintAvail--;
+                        UserStats.changedhappend1 = true;
+                        hintfindstart2 = false;
                     }
-                    AppCount.hintAvail--;
-                    UserStats.changedhappend1 = true;
-                    hintfindstart2 = false;
                 }
             }
         }

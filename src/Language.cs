@@ -11,12 +11,12 @@ public class Language : MonoBehaviour {
 	void Start () {
 					if(PlayerPrefs.GetInt("GLC")==0)
 					{
-						GameObject.FindWithTag("activelang").gameObject.transform.position=gameObject.transform.position;
+						if(langint==1) GameObject.FindWithTag("activelang").gameObject.transform.position=gameObject.transform.position;
 					}
 					else{
 							if(PlayerPrefs.GetInt("SelectedLanuuage")==0)
 							{
-								GameObject.FindWithTag("activelang").gameObject.transform.position=gameObject.transform.position;
+								if(langint==1) GameObject.FindWithTag("activelang").gameObject.transform.position=gameObject.transform.position;
 							}
 							else if(PlayerPrefs.GetInt("SelectedLanuuage")==langint)
 							{

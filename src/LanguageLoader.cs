@@ -603,8 +603,8 @@ void Update () {
 			}
 			for(int i=0; i< UN_KEY.Length; i++)
 			{
-				PlayerPrefs.SetString("Dialogterm"+UN_KEY[i],CH_TEM[i].ToString());
-				PlayerPrefs.SetString("Dialog"+UN_KEY[i],Spanish_Dialogs[i]);
+				PlayerPrefs.SetString(SceenKey[i] + "DialogGet"+UN_KEY[i],Spanish_Dialogs[i] ?? USA_Dialogs[i]);
+				PlayerPrefs.SetInt(SceenKey[i] + "CharGet"+UN_KEY[i],Character[i]);
 			}
 		
 			break;
@@ -617,8 +617,8 @@ void Update () {
 			}
 			for(int i=0; i< UN_KEY.Length; i++)
 			{
-				PlayerPrefs.SetString("Dialogterm"+UN_KEY[i],CH_TEM[i].ToString());
-				PlayerPrefs.SetString("Dialog"+UN_KEY[i],Portuguese_Dialogs[i]);
+				PlayerPrefs.SetString(SceenKey[i] + "DialogGet"+UN_KEY[i],Portuguese_Dialogs[i] ?? USA_Dialogs[i]);
+				PlayerPrefs.SetInt(SceenKey[i] + "CharGet"+UN_KEY[i],Character[i]);
 			}
 			break;
 		}

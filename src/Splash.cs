@@ -7,6 +7,7 @@ public class Splash : MonoBehaviour {
 
 	void Start () {
 	Fate.SetActive(true);	
+	StartCoroutine(loadnext());
 	}
 	
 	 IEnumerator loadnext()
@@ -20,8 +21,6 @@ public class Splash : MonoBehaviour {
 	}
     
 	void Update () {
-
-			StartCoroutine(loadnext());
 
 	}
 	

@@ -35,9 +35,9 @@ public class camerapinchtozoom : MonoBehaviour
 		
 			 if (Input.touchCount > 0)
 				 {			
-					 if (Input.GetTouch (0).phase == TouchPhase.Began)						
+					 if (Input.GetTouch (0).phase == TouchPhase.Began || Input.touchCount == 2)						
 									{
-											hit_position = Input.GetTouch (0).position;
+											hit_position = Input.GetTouch (Input.GetTouch (0).phase == TouchPhase.Ended ? 1 : 0).position;
 											camera_position = transform.position;
 									}
 								}

@@ -46,6 +46,17 @@ public class CameraTests
 		Scene.Frames();
 		Pinch(100f);
 		Assert.Equal(1f, main.orthographicSize);
+		// Two fingers moving together do not pan; the finger left down pans on from where it is.
+		EngineHost.Touches(Finger(540f, 0f, TouchPhase.Began), Finger(740f, 0f, TouchPhase.Began));
+		EngineHost.Frame();
+		EngineHost.Touches(Finger(640f, 100f, TouchPhase.Moved), Finger(840f, 100f, TouchPhase.Moved));
+		EngineHost.Frame();
+		Assert.Equal(0f, main.transform.position.x);
+		EngineHost.Touches(Finger(640f, 0f, TouchPhase.Ended), Finger(840f, 0f, TouchPhase.Moved));
+		EngineHost.Frame();
+		EngineHost.Touches(Finger(740f, -100f, TouchPhase.Moved));
+		EngineHost.Frame();
+		Assert.Equal(100f / 360f, main.transform.position.x, 4);
 		Drag(new Vector2(1280f, 360f), new Vector2(0f, 360f));
 		Drag(new Vector2(1280f, 360f), new Vector2(0f, 360f));
 		Assert.Equal(2.6f * 1.76f, main.transform.position.x, 4);

@@ -82,6 +82,8 @@ public class FindingTests
 	[Fact]
 	public void RunningOutOfTimeLosesTheLevelWithoutANextButton()
 	{
+		// An earlier, faster run keeps its best time.
+		PlayerPrefs.SetInt("Level_3_BestTime", 1);
 		Gameplay g = Gameplay.Start(seconds: 2f);
 		Assert.Equal("Old House", GameObject.Find("LevelName").GetComponent<UILabel>().text);
 		Scene.Frames(30);
@@ -95,10 +97,25 @@ public class FindingTests
 		Assert.Equal("Score : 0", Text(g, "Score"));
 		Assert.Equal("Time : 00 Min 02 Sec ", Text(g, "Time"));
 		Assert.Null(GameObject.Find("Next"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Level_3_BestTime"));
 		string name = g.Listed(0);
 		Scene.Tap(GameObject.Find(name), g.Main);
 		Scene.Frames(40);
 		Assert.Equal(name, g.Listed(0));
+	}
+
+	[Fact]
+	public void ATimePenaltyShowsUntilTwoSecondsAfterTheLastOne()
+	{
+		TextMesh shown = null;
+		Gameplay g = Gameplay.Start(s => shown = Scene.Add<DetectTime>("TimeMinus").gameObject.AddComponent<TextMesh>());
+		InitallizeGame.updatetime = true;
+		Scene.Frames(60);
+		InitallizeGame.updatetime = true;
+		Scene.Frames(90);
+		Assert.Equal("- 10", shown.text);
+		Scene.Frames(40);
+		Assert.Equal(" ", shown.text);
 	}
 
 	[Fact]

@@ -196,5 +196,12 @@ public class HintClueTests
 		warning.transform.GetChild(0).GetComponent<GameTapIntrupt>().WaitForTime();
 		Assert.False(warning.activeSelf || AppCount.PauseGame);
 		Assert.True(pause.enabled);
+
+		// However long play has run, the count goes back to 0 AutoTimeReset seconds after a tap.
+		Scene.Frames(1500);
+		Scene.Touch(new Vector2(10f, 700f), TouchPhase.Ended);
+		Assert.Equal(1, GameTapController.CounterofTap);
+		Scene.Frames(300);
+		Assert.Equal(0, GameTapController.CounterofTap);
 	}
 }

@@ -135,18 +135,25 @@ public class StoryTests
 	}
 
 	[Fact]
-	public void TheMapAfterALevelShowsThatLevelsClosingLines()
+	public void TheMapAfterALevelShowsThatLevelsClosingLinesInEveryLanguage()
 	{
-		Languages();
-		PlayerPrefs.SetInt("Lastplayedlevel", 1);
-		EngineHost.Levels[3] = DialogScene;
-		EngineHost.Load(3);
-		Scene.Frames();
-		Assert.Equal(LanguageLoader.USA_Dialogs[2], d1.text);
-		Scene.Tap(GameObject.Find("Next"), ui);
-		Assert.Equal(LanguageLoader.USA_Dialogs[3], d1.text);
-		Scene.Tap(GameObject.Find("Next"), ui);
-		Assert.Null(GameObject.Find("Dialog"));
+		// Spanish (2) and Portuguese (3) have no lines of their own: they show the English ones.
+		foreach (int language in new[] { 1, 2, 3 })
+		{
+			Scene.Reset();
+			PlayerPrefs.SetInt("GLC", 1);
+			PlayerPrefs.SetInt("SelectedLanuuage", language);
+			Languages();
+			PlayerPrefs.SetInt("Lastplayedlevel", 1);
+			EngineHost.Levels[3] = DialogScene;
+			EngineHost.Load(3);
+			Scene.Frames();
+			Assert.Equal(LanguageLoader.USA_Dialogs[2], d1.text);
+			Scene.Tap(GameObject.Find("Next"), ui);
+			Assert.Equal(LanguageLoader.USA_Dialogs[3], d1.text);
+			Scene.Tap(GameObject.Find("Next"), ui);
+			Assert.Null(GameObject.Find("Dialog"));
+		}
 	}
 
 	[Fact]

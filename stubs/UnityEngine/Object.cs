@@ -86,6 +86,8 @@ namespace UnityEngine
 
 		public void StartCoroutine(IEnumerator routine) { EngineHost.Step(this, routine); }
 
+		public void StopAllCoroutines() { EngineHost.timers.RemoveAll(d => d.owner == this && d.routine != null); }
+
 		public void Invoke(string methodName, float time)
 		{
 			EngineHost.timers.Add(new EngineHost.Due { owner = this, method = methodName, at = EngineHost.now + time });
