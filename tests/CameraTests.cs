@@ -47,15 +47,11 @@ public class CameraTests
 		Pinch(100f);
 		Assert.Equal(1f, main.orthographicSize);
 		// Two fingers moving together do not pan; the finger left down pans on from where it is.
-		EngineHost.Touches(Finger(540f, 0f, TouchPhase.Began), Finger(740f, 0f, TouchPhase.Began));
-		EngineHost.Frame();
-		EngineHost.Touches(Finger(640f, 100f, TouchPhase.Moved), Finger(840f, 100f, TouchPhase.Moved));
-		EngineHost.Frame();
+		Fingers(Finger(540f, 0f, TouchPhase.Began), Finger(740f, 0f, TouchPhase.Began));
+		Fingers(Finger(640f, 100f, TouchPhase.Moved), Finger(840f, 100f, TouchPhase.Moved));
 		Assert.Equal(0f, main.transform.position.x);
-		EngineHost.Touches(Finger(640f, 0f, TouchPhase.Ended), Finger(840f, 0f, TouchPhase.Moved));
-		EngineHost.Frame();
-		EngineHost.Touches(Finger(740f, -100f, TouchPhase.Moved));
-		EngineHost.Frame();
+		Fingers(Finger(640f, 0f, TouchPhase.Ended), Finger(840f, 0f, TouchPhase.Moved));
+		Fingers(Finger(740f, -100f, TouchPhase.Moved));
 		Assert.Equal(100f / 360f, main.transform.position.x, 4);
 		Drag(new Vector2(1280f, 360f), new Vector2(0f, 360f));
 		Drag(new Vector2(1280f, 360f), new Vector2(0f, 360f));
@@ -67,9 +63,14 @@ public class CameraTests
 	// Two fingers moving apart by twice `spread` pixels, or together when it is negative.
 	static void Pinch(float spread)
 	{
-		EngineHost.Touches(Finger(540f, 0f, TouchPhase.Began), Finger(740f, 0f, TouchPhase.Began));
-		EngineHost.Frame();
-		EngineHost.Touches(Finger(540f - spread, -spread, TouchPhase.Moved), Finger(740f + spread, spread, TouchPhase.Moved));
+		Fingers(Finger(540f, 0f, TouchPhase.Began), Finger(740f, 0f, TouchPhase.Began));
+		Fingers(Finger(540f - spread, -spread, TouchPhase.Moved), Finger(740f + spread, spread, TouchPhase.Moved));
+	}
+
+	// One frame with these touches.
+	static void Fingers(params Touch[] touches)
+	{
+		EngineHost.Touches(touches);
 		EngineHost.Frame();
 	}
 
