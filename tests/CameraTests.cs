@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 12: the camera scripts.
+// The camera scripts.
 public class CameraTests
 {
 	Camera main;

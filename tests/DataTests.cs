@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Jobs 16 and 17: the CSV reader and the test object.
+// The CSV reader and the test object.
 public class DataTests
 {
 	public DataTests() { Scene.Reset(); }

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 8: finding the listed items of a level, and the rules of the score, list and result.
+// Finding the listed items of a level, and the rules of the score, list and result.
 public class FindingTests
 {
 	public FindingTests() { Scene.Reset(); }

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 9, 10 and 11: the hint, the clue and the special items, and the tap limit.
+// The hint, the clue and the special items, and the tap limit.
 public class HintClueTests
 {
 	public HintClueTests() { Scene.Reset(); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 3 and 4: the language and the sound.
+// The language and the sound.
 public class LanguageSoundTests
 {
 	public LanguageSoundTests() { Scene.Reset(); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 13: the buttons of the result and pause panels.
+// The buttons of the result and pause panels.
 public class LevelEndTests
 {
 	public LevelEndTests() { Scene.Reset(); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 6: the level map.
+// The level map.
 public class MapTests
 {
 	Camera ui;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1, 2, 14 and 15: the splash, the main menu, the next episode screen and the ads at start.
+// The splash, the main menu, the next episode screen and the ads at start.
 public class MenuTests
 {
 	Camera ui;

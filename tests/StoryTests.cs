@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 5 and 7: the intro story and the story dialogs.
+// The intro story and the story dialogs.
 public class StoryTests
 {
 	Camera ui;
