@@ -12,8 +12,8 @@ public class LevelCont : MonoBehaviour {
 	//GameObjects
 	public GameObject CGTL;
 	string LevelNumberLoaded;
-	GameObject A1,A2,A3,A4,A5;
-	string B1,B2,B3,B4,B5;
+	GameObject NameLabel,LevelLabel,BestTimeLabel,BestScoreLabel,ClueLabel;
+	string NameText,LevelText,BestTimeText,BestScoreText,ClueText;
 	void Start () {
 		audio.clip=SoundCont.ClickSoundGlobal;
 		audio.volume=SoundCont.MusicVolume;
@@ -53,28 +53,28 @@ public class LevelCont : MonoBehaviour {
 						{
 							if(CGTL.transform.GetChild(k).gameObject.name=="Levelname")
 								{
-									A1=CGTL.transform.GetChild(k).gameObject;
-									B1=LevelName.Replace("_", " ");
+									NameLabel=CGTL.transform.GetChild(k).gameObject;
+									NameText=LevelName.Replace("_", " ");
 								}
 							if(CGTL.transform.GetChild(k).gameObject.name=="Level")
 								{
-									A2=CGTL.transform.GetChild(k).gameObject;
-									B2=this.gameObject.name;
+									LevelLabel=CGTL.transform.GetChild(k).gameObject;
+									LevelText=this.gameObject.name;
 								}
 							if(CGTL.transform.GetChild(k).gameObject.name=="BestTime")
 								{
-									A3=CGTL.transform.GetChild(k).gameObject;
-									B3=TimeFormateConverterFromInt(PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_BestTime"));
+									BestTimeLabel=CGTL.transform.GetChild(k).gameObject;
+									BestTimeText=TimeFormateConverterFromInt(PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_BestTime"));
 								}
 							if(CGTL.transform.GetChild(k).gameObject.name=="BestScore")
 								{
-									A4=CGTL.transform.GetChild(k).gameObject;
-									B4=PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_BestScore").ToString();
+									BestScoreLabel=CGTL.transform.GetChild(k).gameObject;
+									BestScoreText=PlayerPrefs.GetInt("Level_"+LevelNumber.ToString()+"_BestScore").ToString();
 								}
 							if(CGTL.transform.GetChild(k).gameObject.name=="MapCollected")
 								{
-									A5=CGTL.transform.GetChild(k).gameObject;
-									B5=Clue;
+									ClueLabel=CGTL.transform.GetChild(k).gameObject;
+									ClueText=Clue;
 								}
 								
 							if(CGTL.transform.GetChild(k).gameObject.name=="MapFounded")
@@ -132,12 +132,12 @@ public class LevelCont : MonoBehaviour {
 		if(UpdateName)
 		{
 			
-			A1.GetComponent<UILabel>().text=B1;
+			NameLabel.GetComponent<UILabel>().text=NameText;
 			
-			A2.GetComponent<UILabel>().text=B2;
-			A3.GetComponent<UILabel>().text=B3;
-			A4.GetComponent<UILabel>().text=B4;
-			A5.GetComponent<UILabel>().text=B5;			
+			LevelLabel.GetComponent<UILabel>().text=LevelText;
+			BestTimeLabel.GetComponent<UILabel>().text=BestTimeText;
+			BestScoreLabel.GetComponent<UILabel>().text=BestScoreText;
+			ClueLabel.GetComponent<UILabel>().text=ClueText;			
 				
 			UpdateName=false;
 		}
