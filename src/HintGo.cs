@@ -5,10 +5,10 @@ public class HintGo : MonoBehaviour
     private Camera CameraToGet;
     public static GameObject[] ActiveListGOArray;
     public string[] ListedObjectNames;
-    private bool hintfindstart;
-    private bool hintfindstart1;
-    private bool hintfindstart2;
-    private bool hintfindstart3;
+    private bool startPointer;
+    private bool movePointer;
+    private bool hintReady;
+    private bool pointerArrived;
 
     private int randno;
     public GameObject FindHint;
@@ -19,21 +19,21 @@ public class HintGo : MonoBehaviour
     public static bool UpdateHintCounter;
 
     public GameObject MainCam;
-    private Vector3 t_pos;
+    private Vector3 pointerTarget;
     // Use this for initialization
     void Start()
     {
         CameraToGet = GameObject.FindWithTag("UiCam").camera;
         audio.volume = SoundCont.MusicVolume;
         audio.clip = SoundCont.ClickSoundGlobal;
-        hintfindstart2 = true;
+        hintReady = true;
         HintFindVisual(5 - AppCount.hintAvail);
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (hintfindstart2)
+        if (hintReady)
         {
             if (!AppCount.PauseGame)
             {
@@ -59,9 +59,9 @@ public class HintGo : MonoBehaviour
                         for (int i = 0; i < countchil; i++)
                         {
                             //getting name 
-                            string tempname1 = activelistnam.transform.GetChild(i).gameObject.GetComponent<UILabel>().text;
-                            tempname1 = tempname1.Replace(" ", "_");
-                            ListedObjectNames[i] = tempname1;
+                            string listedName = activelistnam.transform.GetChild(i).gameObject.GetComponent<UILabel>().text;
+                            listedName = listedName.Replace(" ", "_");
+                            ListedObjectNames[i] = listedName;
 
                             //get all object in my scene and store inside array 
                             for (int j = 0; j < end; j++)
@@ -73,16 +73,16 @@ public class HintGo : MonoBehaviour
                             }
                         }
                         randno = Random.Range(0, ActiveListGOArray.Length);
-                        hintfindstart = true;
+                        startPointer = true;
                         AppCount.hintAvail--;
                         UserStats.changedhappend1 = true;
-                        hintfindstart2 = false;
+                        hintReady = false;
                     }
                 }
             }
         }
 
-        if (hintfindstart)
+        if (startPointer)
         {
             int countchil = ActiveListGOArray[randno].gameObject.transform.childCount;
             objectfindani = (GameObject)Instantiate(Resources.Load("Prefeb/itemfind"), FindHint.transform.position, gameObject.transform.rotation);
@@ -90,28 +90,28 @@ public class HintGo : MonoBehaviour
             for (int i = 0; i < countchil; i++)
             {
                 Vector3 v = ActiveListGOArray[randno].gameObject.transform.GetChild(i).gameObject.transform.position;
-                t_pos = new Vector3(v.x, v.y - .2f, v.z);
+                pointerTarget = new Vector3(v.x, v.y - .2f, v.z);
             }
 
-            hintfindstart1 = true;
-            hintfindstart = false;
+            movePointer = true;
+            startPointer = false;
         }
 
-        if (hintfindstart1)
+        if (movePointer)
         {
-            objectfindani.transform.position = Vector3.MoveTowards(objectfindani.transform.position, t_pos, 0.3f);
-            if (Vector3.Distance(objectfindani.transform.position, t_pos) <= 0)
+            objectfindani.transform.position = Vector3.MoveTowards(objectfindani.transform.position, pointerTarget, 0.3f);
+            if (Vector3.Distance(objectfindani.transform.position, pointerTarget) <= 0)
             {
-                hintfindstart1 = false;
+                movePointer = false;
                 Destroy(objectfindani, 1.5f);
-                hintfindstart3 = true;
+                pointerArrived = true;
             }
         }
 
-        if (hintfindstart3)
+        if (pointerArrived)
         {
-            hintfindstart2 = true;
-            hintfindstart3 = false;
+            hintReady = true;
+            pointerArrived = false;
         }
 
         if (UpdateHintCounter)
