@@ -11,30 +11,30 @@ public class ActiveObejcts : MonoBehaviour {
 	public static string[] ObjectOnList;
 	public static string[] ObjectOnListGlobal;
     public static bool ReloadList;
-	int chidla;
+	int itemCount;
 	// Use this for initialization
 	void Start () {
-		chidla = gameObject.transform.childCount;
+		itemCount = gameObject.transform.childCount;
         
-		TotalObjects = new string[chidla];
-		for(int i = 0; i < chidla; i++)
+		TotalObjects = new string[itemCount];
+		for(int i = 0; i < itemCount; i++)
 		{
             transform.GetChild(i).gameObject.GetComponent<AudioSource>().playOnAwake = false;
 			TotalObjects[i] = transform.GetChild(i).gameObject.name;
 		}
 		
-		ActiveObjects = new string[chidla];
-		ObjectOnListGlobal = new string[chidla];
-		for(int i = 0; i < chidla; i++)
+		ActiveObjects = new string[itemCount];
+		ObjectOnListGlobal = new string[itemCount];
+		for(int i = 0; i < itemCount; i++)
 		{
 			// The int Random.Range excludes its maximum, so the index stays in range. On a repeat
 			// name, i-- retries the slot, so child names must be unique or this never ends.
-			string ABC = TotalObjects[(int)Random.Range(0,TotalObjects.Length)];
-			if(!AvailStatus(ABC))
+			string pickedName = TotalObjects[(int)Random.Range(0,TotalObjects.Length)];
+			if(!AvailStatus(pickedName))
 			{
-				ActiveObjects[i] = ABC;
-				ObjectOnListGlobal[i] = ABC;
-				ActiveObjectToPlay(ABC);
+				ActiveObjects[i] = pickedName;
+				ObjectOnListGlobal[i] = pickedName;
+				ActiveObjectToPlay(pickedName);
 			}
 			else
 			{
@@ -65,12 +65,12 @@ public class ActiveObejcts : MonoBehaviour {
 	/// <summary>
 	/// A plain linear search. Unfilled null entries never match a name.
 	/// </summary>
-	bool AvailStatus(string passstring)
+	bool AvailStatus(string objectname)
 	{
 		bool ResultGot = false;
 		for(int i=0;i<ActiveObjects.Length;i++)
 		{
-			if(ActiveObjects[i] == passstring)
+			if(ActiveObjects[i] == objectname)
 			{
 				ResultGot = true;
 			}
@@ -83,28 +83,28 @@ public class ActiveObejcts : MonoBehaviour {
 	{
         if (ReloadList)
         {
-            chidla = gameObject.transform.childCount;
+            itemCount = gameObject.transform.childCount;
             // Reloads while any item is left; the list then holds exactly the items left.
-            if (chidla > 0)
+            if (itemCount > 0)
             {
-                TotalObjects = new string[chidla];
-                for (int i = 0; i < chidla; i++)
+                TotalObjects = new string[itemCount];
+                for (int i = 0; i < itemCount; i++)
                 {
                     TotalObjects[i] = transform.GetChild(i).gameObject.name;
                 }
 
                 // A fresh array is needed because AvailStatus reads ActiveObjects. Reusing the old
                 // one would reject every name and loop forever.
-                ActiveObjects = new string[chidla];
-                ObjectOnListGlobal = new string[chidla];
-                for (int i = 0; i < chidla; i++)
+                ActiveObjects = new string[itemCount];
+                ObjectOnListGlobal = new string[itemCount];
+                for (int i = 0; i < itemCount; i++)
                 {
-                    string ABC = TotalObjects[Random.Range(0, chidla)];
-                    if (!AvailStatus(ABC))
+                    string pickedName = TotalObjects[Random.Range(0, itemCount)];
+                    if (!AvailStatus(pickedName))
                     {
-                        ActiveObjects[i] = ABC;
-                        ObjectOnListGlobal[i] = ABC;
-                        ActiveObjectToPlay(ABC);
+                        ActiveObjects[i] = pickedName;
+                        ObjectOnListGlobal[i] = pickedName;
+                        ActiveObjectToPlay(pickedName);
                     }
                     else
                     {

@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class CameraStop : MonoBehaviour {
 	
-	Camera GETCAM;
+	Camera mainCamera;
 	public GameObject stopcam;
 	
 	bool detected;
 	// Use this for initialization
 	void Start () {
-		GETCAM = GameObject.FindWithTag("MainCamera").camera;
+		mainCamera = GameObject.FindWithTag("MainCamera").camera;
 	}
 	
 	// Update is called once per frame

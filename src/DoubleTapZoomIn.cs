@@ -63,9 +63,9 @@ public class DoubleTapZoomIn : MonoBehaviour
         }
     }
 
-    void ZoomIn(float a)
+    void ZoomIn(float size)
     {
         GameTapController.CounterofTap = 0;
-        camera.orthographicSize = a;
+        camera.orthographicSize = size;
     }
 }

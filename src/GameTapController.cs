@@ -42,10 +42,10 @@ public class GameTapController : MonoBehaviour
                 {
                     if (Input.GetTouch(0).phase != TouchPhase.Moved)
                     {
-                        RaycastHit2D mouseWorldPos = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero);
+                        RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero);
                         ResetCall = AutoTimeReset * 60;
 
-                        if (mouseWorldPos.collider != null)
+                        if (hit.collider != null)
                         {
                             CounterofTap++;
                             XCounterBar.DemoteBar = true;

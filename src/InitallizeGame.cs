@@ -25,20 +25,20 @@ public class InitallizeGame : MonoBehaviour
         BotBarObjectGlobal = BotBarObject;
         AppCount.PauseGame = true;
         AppCount.CanTouchAgain = true;
-        GameObject mli = (GameObject)Instantiate(Resources.Load("Prefeb/Scene/" + AppCount.LevelName.Replace(" ", "_")));
+        GameObject levelObject = (GameObject)Instantiate(Resources.Load("Prefeb/Scene/" + AppCount.LevelName.Replace(" ", "_")));
         DialogAtStart.SetActive(true);
 
-        mli.name = AppCount.LevelName;
+        levelObject.name = AppCount.LevelName;
 
     }
 
     public static void BlockColliders(bool Action)
     {
-        GameObject[] ii = GameObject.FindGameObjectsWithTag("3Dcollision");
+        GameObject[] collisionObjects = GameObject.FindGameObjectsWithTag("3Dcollision");
 
-        for (int i = 0; i < ii.Length; i++)
+        for (int i = 0; i < collisionObjects.Length; i++)
         {
-            ii[i].gameObject.collider.enabled = Action;
+            collisionObjects[i].gameObject.collider.enabled = Action;
         }
     }
 

@@ -50,10 +50,10 @@ public class LoadGame : MonoBehaviour {
 		TotalObjectTobeFound=TotalObjects*dificulty/div;
 			return TotalObjectTobeFound;
 	}
-	IEnumerator playgame(int a)
+	IEnumerator playgame(int level)
 	{
 		
 		yield return new WaitForSeconds(audio.clip.length);
-		Application.LoadLevel(a);
+		Application.LoadLevel(level);
 	}
 }

@@ -236,20 +236,20 @@ public class MainMenu : MonoBehaviour {
 	/// <summary>
 	/// Waits for the click clip set in Start so the sound finishes before the box goes.
 	/// </summary>
-	IEnumerator closebox(GameObject a)
+	IEnumerator closebox(GameObject box)
 	{
 		
 		yield return new WaitForSeconds(audio.clip.length);
-		a.SetActive(false);
+		box.SetActive(false);
 		
 	}
 	/// <summary>
 	/// Delays the load by the clip length so the click is heard first.
 	/// </summary>
-	IEnumerator playgame(int a)
+	IEnumerator playgame(int level)
 	{
 		yield return new WaitForSeconds(audio.clip.length);
-		Application.LoadLevel(a);
+		Application.LoadLevel(level);
 		
 	}
 }

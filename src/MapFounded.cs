@@ -14,10 +14,10 @@ public class MapFounded : MonoBehaviour
     {
         CameraToGet = GameObject.FindWithTag("MainCamera").camera;
         audio.clip = SoundCont.MapOpenGlobal;
-        string name1 = gameObject.name;
+        string mapObjectName = gameObject.name;
         string spliter = "_";
-        string[] Origi = name1.Split(new string[] { spliter }, System.StringSplitOptions.RemoveEmptyEntries);
-        GameObjectMapName = Origi[1];
+        string[] nameParts = mapObjectName.Split(new string[] { spliter }, System.StringSplitOptions.RemoveEmptyEntries);
+        GameObjectMapName = nameParts[1];
         print("object name after spliting " + GameObjectMapName);
 
         if (PlayerPrefs.GetInt("Level_" + AppCount.Level.ToString() + "_MapFound") == 1)
@@ -35,12 +35,12 @@ public class MapFounded : MonoBehaviour
             {
                 InitallizeGame.BotBarObjectGlobal.SetActive(false);
                 audio.Play();
-                int Cal = PlayerPrefs.GetInt("mapCount");
-                Cal++;
-                print(Cal);
+                int mapCount = PlayerPrefs.GetInt("mapCount");
+                mapCount++;
+                print(mapCount);
                 PlayerPrefs.SetInt("Level_" + AppCount.Level.ToString() + "_MapFound", 1);
                 MapCounter.mapcount++;
-                PlayerPrefs.SetInt("mapCount", Cal);
+                PlayerPrefs.SetInt("mapCount", mapCount);
                 print(PlayerPrefs.GetInt("mapCount"));
                 MapCounter.mapfound = true;
                 ShowMessage = GameObject.FindWithTag("mapfounded").gameObject;

@@ -54,10 +54,10 @@ public class TouchObject : MonoBehaviour {
 									AppCount.TotalItemLeft ++;
 								}
 								if(ActiveobjectListCont.CounterCheck <= ActiveObejcts.ObjectOnListGlobal.Length-1) {
-									string RemovedData = ActiveObejcts.ObjectOnListGlobal[ActiveobjectListCont.CounterCheck];
-									string litleRemoved = RemovedData.Replace("_"," ");
+									string nextItemName = ActiveObejcts.ObjectOnListGlobal[ActiveobjectListCont.CounterCheck];
+									string nextItemLabel = nextItemName.Replace("_"," ");
 									NewObjectOfItem = tempObj.transform.GetChild(i).gameObject;
-									NewObjectOfItem.GetComponent<UILabel>().text = litleRemoved;
+									NewObjectOfItem.GetComponent<UILabel>().text = nextItemLabel;
 									ActiveobjectListCont.activateobjects(ActiveObejcts.ObjectOnListGlobal[ActiveobjectListCont.CounterCheck]);
 									ActiveobjectListCont.CounterCheck ++;
 									tempObj.transform.GetChild(i).gameObject.animation.Play("FlipItemName");
