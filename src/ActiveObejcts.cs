@@ -29,7 +29,7 @@ public class ActiveObejcts : MonoBehaviour {
 		{
 			// The int Random.Range excludes its maximum, so the index stays in range. On a repeat
 			// name, i-- retries the slot, so child names must be unique or this never ends.
-			string pickedName = TotalObjects[(int)Random.Range(0,TotalObjects.Length)];
+			string pickedName = TotalObjects[Random.Range(0,TotalObjects.Length)];
 			if(!AvailStatus(pickedName))
 			{
 				ActiveObjects[i] = pickedName;

@@ -93,16 +93,14 @@ public class AppCount : MonoBehaviour {
 		// A new static array is built on every Start, replacing the previous one. Entries are
 		// copied one by one, so later inspector edits do not reach it.
 		TotalObjectToFindPerLevelGlobal = new int[TotalObjectToFindPerLevel.Length];
-		int tcount= TotalObjectToFindPerLevel.Length;
-		for (int i=0; i < tcount; i++)
+		for (int i=0; i < TotalObjectToFindPerLevel.Length; i++)
         {
 		    TotalObjectToFindPerLevelGlobal[i] = TotalObjectToFindPerLevel[i];
         }
 		
 		// Same copy for per-level times, indexed like the object counts.
 		TotalTimePerLevelGlobal = new int[TotalTimePerLevel.Length];
-		int tcount2 = TotalTimePerLevel.Length;
-		for (int i=0; i < tcount2; i++)
+		for (int i=0; i < TotalTimePerLevel.Length; i++)
         {
 		    TotalTimePerLevelGlobal[i] = TotalTimePerLevel[i];
         }

@@ -10,8 +10,7 @@ public class CSVReader : MonoBehaviour
         // Each row comes back as a dictionary keyed by column name.
         List<Dictionary<string,object>> data = CSVReaderMain.Read("maindata");
        
-       int loopcout=data.Count;
-        for(int i=0; i< loopcout; i++)
+        for(int i=0; i< data.Count; i++)
         {
             // Every row needs name, age, speed and description columns, or the indexer throws
             // KeyNotFoundException.

@@ -28,7 +28,7 @@ public class DialogTerm : MonoBehaviour
         {
             int nextlevel = Application.loadedLevel + 1;
             CSV_ID = nextlevel.ToString() + "_" + PlayerPrefs.GetInt("Lastplayedlevel").ToString() + "_2_" + gameObject.name;
-            print("CSV_ID vlaues are here <> " + CSV_ID.ToString());
+            print("CSV_ID vlaues are here <> " + CSV_ID);
             gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("Dialog" + CSV_ID);
             SwipeCharacter.charactertype = int.Parse(PlayerPrefs.GetString("Dialogterm" + CSV_ID));
             SwipeCharacter.characterchange = true;

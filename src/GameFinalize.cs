@@ -93,38 +93,28 @@ public class GameFinalize : MonoBehaviour
 
     public static string TimeFormateConverterFromInt(int TimeInSec)
     {
-        string Finaltime = string.Empty;
-        float totalSec = TimeInSec;
-        int Min = (int)totalSec / 60;
-        int Seconds = (int)totalSec % 60;
-        string Tempx = string.Format("{0:00}:{1:00}", Min, Seconds);
+        int Min = TimeInSec / 60;
+        int Seconds = TimeInSec % 60;
+        string clock = string.Format("{0:00}:{1:00}", Min, Seconds);
         string spliter = ":";
-        string[] Allvalues = Tempx.Split(new string[] { spliter }, System.StringSplitOptions.RemoveEmptyEntries);
-        Finaltime = Allvalues[0] + " " + PlayerPrefs.GetString("LANG33") + " " + Allvalues[1] + " " + PlayerPrefs.GetString("LANG34") + " ";
-
-        return Finaltime;
+        string[] Allvalues = clock.Split(new string[] { spliter }, System.StringSplitOptions.RemoveEmptyEntries);
+        return Allvalues[0] + " " + PlayerPrefs.GetString("LANG33") + " " + Allvalues[1] + " " + PlayerPrefs.GetString("LANG34") + " ";
     }
 
     public static string TimeFormateConverterFromString(string TimeCurrnetFormate)
     {
-        string Finaltime = string.Empty;
 
         string spliter = ":";
         string[] Allvalues = TimeCurrnetFormate.Split(new string[] { spliter }, System.StringSplitOptions.RemoveEmptyEntries);
-        Finaltime = Allvalues[0] + " " + PlayerPrefs.GetString("LANG33") + " " + Allvalues[1] + " " + PlayerPrefs.GetString("LANG34") + " ";
-
-        return Finaltime;
+        return Allvalues[0] + " " + PlayerPrefs.GetString("LANG33") + " " + Allvalues[1] + " " + PlayerPrefs.GetString("LANG34") + " ";
     }
 
     public static int TimeConvertedIntoSecFromString(string TimeCurrnetFormate)
     {
-        int getAllSec = 0;
 
         string spliter = ":";
         string[] Allvalues = TimeCurrnetFormate.Split(new string[] { spliter }, System.StringSplitOptions.RemoveEmptyEntries);
-        getAllSec = int.Parse(Allvalues[0]) * 60 + int.Parse(Allvalues[1]);
-
-        return getAllSec;
+        return int.Parse(Allvalues[0]) * 60 + int.Parse(Allvalues[1]);
     }
 
 

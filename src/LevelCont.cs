@@ -191,38 +191,29 @@ public class LevelCont : MonoBehaviour {
 		//Time from seconds
 		public static string TimeFormateConverterFromInt(int TimeInSec)
 		{
-				string TimeConvertInFormate=string.Empty;
-				float totalSecounds = TimeInSec;
-
 				// estimate the time left in minutes:seconds
-				int minutesLeft = (int) totalSecounds / 60; // get the number of minutes
-				int secondsLeft = (int) totalSecounds % 60; // seconds remaining in the specified minute
+				int minutesLeft = TimeInSec / 60; // get the number of minutes
+				int secondsLeft = TimeInSec % 60; // seconds remaining in the specified minute
 				
 				string TimeString = string.Format("{0:00}:{1:00}", minutesLeft, secondsLeft);
 				char[] splitChar={':'};
 				string[] data=TimeString.Split(splitChar,System.StringSplitOptions.RemoveEmptyEntries);
-				TimeConvertInFormate=data[0]+" "+PlayerPrefs.GetString("LANG33")+" "+data[1]+" "+PlayerPrefs.GetString("LANG34")+" ";
-				return TimeConvertInFormate;
+				return data[0]+" "+PlayerPrefs.GetString("LANG33")+" "+data[1]+" "+PlayerPrefs.GetString("LANG34")+" ";
 
 		}
 		
 		public static string TimeFormateConverterFromString(string TimeCurrnetFormate)
 		{
 			
-				string TimeConvertInFormate=string.Empty;
 				char[] splitChar={':'};
 				string[] data=TimeCurrnetFormate.Split(splitChar,System.StringSplitOptions.RemoveEmptyEntries);
-				TimeConvertInFormate=data[0]+" "+PlayerPrefs.GetString("LANG33")+" "+data[1]+" "+PlayerPrefs.GetString("LANG34")+" ";
-				return TimeConvertInFormate;
+				return data[0]+" "+PlayerPrefs.GetString("LANG33")+" "+data[1]+" "+PlayerPrefs.GetString("LANG34")+" ";
 		}
 		
 		public   static int TimeConvertedIntoSecFromString(string TimeCurrnetFormate)
 		{
-			int TimeInSec=0;
 				char[] splitChar={':'};
 				string[] data=TimeCurrnetFormate.Split(splitChar,System.StringSplitOptions.RemoveEmptyEntries);
-				TimeInSec=(int.Parse(data[0])*60)+int.Parse(data[1]);
-				
-				return TimeInSec;
+				return (int.Parse(data[0])*60)+int.Parse(data[1]);
 		}
 }

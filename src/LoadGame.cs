@@ -46,9 +46,7 @@ public class LoadGame : MonoBehaviour {
 	
 	public int Dificulty(int TotalObjects,int dificulty,int div)
 	{
-		int TotalObjectTobeFound=0;
-		TotalObjectTobeFound=TotalObjects*dificulty/div;
-			return TotalObjectTobeFound;
+		return TotalObjects*dificulty/div;
 	}
 	IEnumerator playgame(int level)
 	{

@@ -164,8 +164,7 @@ public class MainMenu : MonoBehaviour {
 				{
 					MainMenuBTN[i].gameObject.collider.enabled=false;
 				}
-				int mapcounter =0;
-				mapcounter=PlayerPrefs.GetInt("mapCount");
+				int mapcounter=PlayerPrefs.GetInt("mapCount");
 				// Fewer than 7 maps opens the box; 7 or more loads level 5.
 				if(mapcounter<7)
 				{

@@ -13,7 +13,7 @@ public class SwiperSpecialItem : MonoBehaviour {
 		if(SwiperId == 1) {
 			Character[0].SetActive(true);
 			AppCount.CurrentItemID = 0;
-			Current.GetComponent<UILabel>().text = (1).ToString();	
+			Current.GetComponent<UILabel>().text = "1";	
 		}
 
 	}

@@ -44,7 +44,6 @@ public class TouchObject : MonoBehaviour {
 						audio.Play();
 
 						xcountercheck = 0;
-						Vector3 mypos = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
 						GameObject tempObj = GameObject.Find("ActiveList");
 						int ActiveTotal =  tempObj.transform.childCount;
 						for(int i=0;i<ActiveTotal;i++) {
@@ -85,7 +84,6 @@ public class TouchObject : MonoBehaviour {
 						}
 							
 						gameObject.transform.parent=null;
-						gameObject.transform.parent=null;
 						gameObject.collider2D.enabled = false;
 						ItemLeft.CheckUpdated = true;
 						clickobject = false;
@@ -106,8 +104,8 @@ public class TouchObject : MonoBehaviour {
 		}else {
 			Vector3 destinationtomove = new Vector3(5.35f, 3.32f, 0.0f);
 			if(finddistance) {
-				gameObject.GetComponent<SpriteRenderer>().renderer.sortingLayerName="A";
-				gameObject.GetComponent<SpriteRenderer>().renderer.sortingOrder=500;
+				gameObject.GetComponent<SpriteRenderer>().sortingLayerName="A";
+				gameObject.GetComponent<SpriteRenderer>().sortingOrder=500;
 				distancefinded = Vector3.Distance(gameObject.transform.position, destinationtomove);
 				finddistance = false;
 			}

@@ -53,9 +53,8 @@ public class UserStats : MonoBehaviour {
 					 minutes = (int)time / 60;
 					 seconds = (int)time % 60;
 					if(time > 0.0f) {
- 		  				string timeText1 = String.Format ("{0:00}:{1:00}", minutes, seconds);
- 		  				AppCount.LevelTimeRuning = timeText1;
- 		  				gameObject.GetComponent<UILabel>().text =AppCount.LevelTimeRuning.ToString();
+ 		  				AppCount.LevelTimeRuning = String.Format ("{0:00}:{1:00}", minutes, seconds);
+ 		  				gameObject.GetComponent<UILabel>().text =AppCount.LevelTimeRuning;
  		  			}else {
  		  				AppCount.PauseGame = true;
  		  				AppCount.GameOver = true;

@@ -27,8 +27,6 @@ public class ZoomInOut : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        float w = (Screen.width) / 1280f;
-        float h = (Screen.height) / 720f;
     }
     Vector3 hit_position = Vector3.zero;
     Vector3 current_position = Vector3.zero;
