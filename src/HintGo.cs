@@ -75,7 +75,7 @@ public class HintGo : MonoBehaviour
                         randno = Random.Range(0, ActiveListGOArray.Length);
                         startPointer = true;
                         AppCount.hintAvail--;
-                        UserStats.changedhappend1 = true;
+                        UserStats.hintchanged = true;
                         hintReady = false;
                     }
                 }

@@ -54,10 +54,10 @@ public class ShowMap : MonoBehaviour {
 		return (value %2 != 0);
 	}
 
-	private void loadmapvalues(GameObject gmj) {
-		int totalgmj = gmj.transform.childCount;
-		for(int i=0;i<totalgmj;i++) {
-			gmj.transform.GetChild(i).gameObject.GetComponent<CheckMap>().recheckmap = true;
+	private void loadmapvalues(GameObject mappanel) {
+		int totalpieces = mappanel.transform.childCount;
+		for(int i=0;i<totalpieces;i++) {
+			mappanel.transform.GetChild(i).gameObject.GetComponent<CheckMap>().recheckmap = true;
 		}
 	}
 }

@@ -12,10 +12,10 @@ public class SkipDialog : MonoBehaviour {
 
 	private Camera Cam;
 	//References
-	private GameObject GO;
+	private GameObject nextline;
 	private bool checklast;
 	
-	Color GetColor;
+	Color nextlinecolor;
 	void Start () {
 		Cam=GameObject.FindWithTag("UiCam").camera;
 		BotBar=GameObject.FindWithTag("BotBar").gameObject;
@@ -65,9 +65,9 @@ public class SkipDialog : MonoBehaviour {
 								gameObject.GetComponent<UILabel>().text=PlayerPrefs.GetString("LANG24");
 								
 								BarObject.transform.GetChild(j-1).gameObject.SetActive(false);
-							    GetColor=BarObject.transform.GetChild(j).gameObject.GetComponent<UILabel>().color;
-								BarObject.transform.GetChild(j).gameObject.GetComponent<UILabel>().color=new Color(GetColor.r,GetColor.g,GetColor.b,0);
-								GO=BarObject.transform.GetChild(j).gameObject;
+							    nextlinecolor=BarObject.transform.GetChild(j).gameObject.GetComponent<UILabel>().color;
+								BarObject.transform.GetChild(j).gameObject.GetComponent<UILabel>().color=new Color(nextlinecolor.r,nextlinecolor.g,nextlinecolor.b,0);
+								nextline=BarObject.transform.GetChild(j).gameObject;
 								Invoke("loadnextline",.3f);
 								BarObject.transform.GetChild(j).gameObject.SetActive(true);
 								if(BarObject.transform.GetChild(j).gameObject.GetComponent<UILabel>().text=="EndHere")
@@ -104,7 +104,7 @@ public class SkipDialog : MonoBehaviour {
 	//Invoke is used not in coroutine
 	void loadnextline()
 	{
-		GO.GetComponent<UILabel>().color=new Color(GetColor.r,GetColor.g,GetColor.b,1);
+		nextline.GetComponent<UILabel>().color=new Color(nextlinecolor.r,nextlinecolor.g,nextlinecolor.b,1);
 	}
 	
 	 IEnumerator loadnextlevel()

@@ -15,9 +15,9 @@ public class SkipMapFounded : MonoBehaviour
     int countset;
     int CounterChangeAction;
     Camera Cam;
-    GameObject GO;
+    GameObject nextline;
     bool checklast;
-    Color GetColor;
+    Color nextlinecolor;
     // Use this for initialization
     void Start()
     {
@@ -74,11 +74,11 @@ public class SkipMapFounded : MonoBehaviour
                         gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("LANG24");
                         BarObject.transform.GetChild(i - 1).gameObject.SetActive(false);
                         BarObject.transform.GetChild(i).gameObject.SetActive(true);
-                        GetColor = BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color;
+                        nextlinecolor = BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color;
                         // The new line starts fully transparent and loadnextline restores its
-                        // alpha 0.3s later. GO and GetColor must be set before the Invoke.
-                        BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color = new Color(GetColor.r, GetColor.g, GetColor.b,0f);
-                        GO = BarObject.transform.GetChild(i).gameObject;
+                        // alpha 0.3s later. nextline and nextlinecolor must be set before the Invoke.
+                        BarObject.transform.GetChild(i).gameObject.GetComponent<UILabel>().color = new Color(nextlinecolor.r, nextlinecolor.g, nextlinecolor.b,0f);
+                        nextline = BarObject.transform.GetChild(i).gameObject;
                        
                         Invoke("loadnextline", 0.3f);
                         BarObject.transform.GetChild(i).gameObject.SetActive(true);
@@ -121,7 +121,7 @@ public class SkipMapFounded : MonoBehaviour
     void loadnextline()
     {
         
-        GO.GetComponent<UILabel>().color = new Color(GetColor.r, GetColor.g, GetColor.b, 1f);
+        nextline.GetComponent<UILabel>().color = new Color(nextlinecolor.r, nextlinecolor.g, nextlinecolor.b, 1f);
     }
 
     IEnumerator loadnextlevel()

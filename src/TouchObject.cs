@@ -127,7 +127,7 @@ public class TouchObject : MonoBehaviour {
 					ScoreHL.audio.Play();
 					loadscoreadded = false;
 				}
-				UserStats.changedhappend = true;
+				UserStats.scorechanged = true;
 				Destroy(gameObject,0.5f);
 				Destroy(ScoreHL, 0.5f);
 				Destroy(objectfindani, 0.5f);

@@ -2,8 +2,8 @@ using UnityEngine;
 using System;
 
 public class UserStats : MonoBehaviour {
-	public static bool changedhappend ;
-	public static bool changedhappend1;
+	public static bool scorechanged ;
+	public static bool hintchanged;
 	public int ObjectType;
 	private float detecttime;
 	private float time = 0;
@@ -33,10 +33,10 @@ public class UserStats : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(ObjectType ==1) {
-			if(changedhappend) {
+			if(scorechanged) {
 				gameObject.GetComponent<UILabel>().text = AppCount.TotalScore.ToString();
 			} 
-			changedhappend = false;
+			scorechanged = false;
 		}
 
 		if(!AppCount.PauseGame) {
@@ -67,9 +67,9 @@ public class UserStats : MonoBehaviour {
 
 
 			if(ObjectType == 4) {
-				if(changedhappend1) {
+				if(hintchanged) {
 					gameObject.GetComponent<UILabel>().text = AppCount.hintAvail.ToString();
-					changedhappend1 = false;
+					hintchanged = false;
 				}
 					
 			}
