@@ -25,14 +25,14 @@ public class LoadGame : MonoBehaviour {
 			AppCount.hintAvail=PlayerPrefs.GetInt("HinttoSet");
 			
 			//Taking Type of the game
-			string CaneLevelNumber=PlayType.GetComponent<UILabel>().text;
+			string LevelNumberText=PlayType.GetComponent<UILabel>().text;
 			//converting string to int
-			int SceneLoadName=int.Parse(CaneLevelNumber);
+			int LevelNumber=int.Parse(LevelNumberText);
 			
 			//Set a timer for selected Leve
 			AppCount.TotalObjectToFindTime=60*(Dif);
 			
-			AppCount.LevelSelectedLoaded=SceneLoadName;
+			AppCount.LevelSelectedLoaded=LevelNumber;
 			AppCount.LevelName=LevelName.GetComponent<UILabel>().text;
 			
 			Application.LoadLevel(Application.loadedLevel+1);
