@@ -22,7 +22,8 @@ public class GameFinalize : MonoBehaviour
                 PlayerPrefs.SetInt("Level_" + AppCount.Level.ToString() + "_BestScore", AppCount.TotalScore);
             }
 
-            if (PlayerPrefs.GetInt("Level_" + AppCount.Level.ToString() + "_BestTime") == 0 || PlayerPrefs.GetInt("Level_" + AppCount.Level.ToString() + "_BestTime") > CompeletedTime)
+            int bestTime = PlayerPrefs.GetInt("Level_" + AppCount.Level.ToString() + "_BestTime");
+            if (bestTime == 0 || bestTime > CompeletedTime)
             {
                 print("Best time is recorded");
                 PlayerPrefs.SetInt("Level_" + AppCount.Level.ToString() + "_BestTime", CompeletedTime);
